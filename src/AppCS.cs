@@ -31,9 +31,11 @@ namespace AdminManagerStandalone
                 dlg.OnLaunchHelpLink += OnLoadHelpLink;
                 dlg.Show();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                // ignored
+                // With no window open the process would run on unseen, so report the failure and exit.
+                MessageBox.Show(ex.Message, "Admin Manager", MessageBoxButton.OK, MessageBoxImage.Error);
+                Shutdown(1);
             }
         }
 
